@@ -118,6 +118,7 @@ public class Cheats : MonoBehaviour
 
     public void AddMoney(int count)
     {
+        PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + count);
     }
 
     public void ClearPlayerPrefs()
